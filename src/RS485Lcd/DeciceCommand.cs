@@ -9,7 +9,7 @@ using System.IO.Ports;
 
 namespace RS485Lcd
 {
-    class DeciceCommand
+    public class DeciceCommand
     {
         public byte[] SendArr = new byte[1024];
         public DeciceCommand()
