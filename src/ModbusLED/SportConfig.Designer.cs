@@ -59,7 +59,8 @@ namespace ModbusLED
             {
                 CBDataBit.SelectedIndex = bitSel;
             }
-            CBStopBit.SelectedIndex = 0;
+            CBStopBit.SelectedIndex = stop;
+            NUDFrameGap.Value = charNum;
         }
 
         protected override void Dispose(bool disposing)
