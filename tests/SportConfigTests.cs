@@ -10,12 +10,13 @@ public class SportConfigTests
         return (T)panel.Controls.Find(name, true)[0];
     }
 
-    static void OnShownPanel(Action<SportConfig> use)
+    static void OnShownPanel(Action<SportConfig> use, Action<SportConfig> beforeShown = null)
     {
         using (var form = new Form())
         {
             var panel = new SportConfig();
             form.Controls.Add(panel);
+            beforeShown?.Invoke(panel);
             form.Show();
             use(panel);
         }
@@ -64,6 +65,16 @@ public class SportConfigTests
             panel.GetData();
             Assert.Equal(0, panel.dataBitSel);
         });
+    }
+
+    [Fact]
+    public void SetDataBeforeTheFirstShowOutlastsLoad()
+    {
+        OnShownPanel(panel =>
+        {
+            panel.GetData();
+            Assert.Equal(new object[] { (byte)2, (byte)1 }, new object[] { panel.dataBitSel, panel.stopBit });
+        }, panel => panel.SetData(19200, 2, 1, 100));
     }
 
     [Fact]

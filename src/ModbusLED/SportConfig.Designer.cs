@@ -35,8 +35,8 @@ namespace ModbusLED
         private void SportConfig_Load(System.Object sender, System.EventArgs e)
         {
             GBName.Text = "Serial communication parameters";
-            CBStopBit.SelectedIndex = 0;
-            CBDataBit.SelectedIndex = 0;
+            if (CBStopBit.SelectedIndex < 0) CBStopBit.SelectedIndex = 0;
+            if (CBDataBit.SelectedIndex < 0) CBDataBit.SelectedIndex = 0;
 
         }
 
