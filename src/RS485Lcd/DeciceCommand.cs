@@ -52,7 +52,7 @@ namespace RS485Lcd
             SendArr[0] = len;
             SendArr[2] = 0xf5;
             SendArr[3] = 0x00;
-            SendArr[len - 1] = GobalVer.GetCheckSum(SendArr, (byte)(len - 1));
+            SendArr[len - 1] = GobalVer.GetCheckSum(SendArr, len - 1);
             SendArr[len - 1] ^= 0XA5;
         }
         public void Command_SetLcdDir()
@@ -61,7 +61,7 @@ namespace RS485Lcd
             SendArr[0] = len;
             SendArr[2] = 0xA4;
             SendArr[3] = 0x00;
-            SendArr[len - 1] = GobalVer.GetCheckSum(SendArr, (byte)(len - 1));
+            SendArr[len - 1] = GobalVer.GetCheckSum(SendArr, len - 1);
             SendArr[len - 1] ^= 0XA5;
         }
         public void Command_SetDisTime(ushort Ticks)
@@ -72,7 +72,7 @@ namespace RS485Lcd
             // Ticks goes high byte first, so 300 becomes 0x01 0x2C.
             SendArr[3] = (byte)(Ticks >> 8);
             SendArr[4] = (byte)(Ticks);
-            SendArr[len - 1] = GobalVer.GetCheckSum(SendArr, (byte)(len - 1));
+            SendArr[len - 1] = GobalVer.GetCheckSum(SendArr, len - 1);
             SendArr[len - 1] ^= 0XA5;
         }
         public void Command_SendPicData(ushort index,byte[] arrTemp,ushort size)
