@@ -51,10 +51,9 @@ namespace RS485Lcd
         }
         public static String HexArrToStr(byte[] arrTemp,ushort len)
         {
-            ushort Len = len;
             ushort i;
             String strTemp = "";
-            for (i = 0; i != Len; i++)
+            for (i = 0; i != len; i++)
             {
                 strTemp = strTemp + CharToStr(arrTemp[i]) + " ";
             }
